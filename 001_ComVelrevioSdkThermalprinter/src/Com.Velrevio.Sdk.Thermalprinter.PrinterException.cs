@@ -185,7 +185,7 @@ namespace Com.Velrevio.Sdk.Thermalprinter
 
             // Returns at once when this object is already the peer of a Java instance, so no
             // second Java exception is built.
-            if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+            if (((global::Java.Lang.Throwable) this).Handle != IntPtr.Zero)
                 return;
 
             // Copies the managed message into a new Java string held by a local reference; this

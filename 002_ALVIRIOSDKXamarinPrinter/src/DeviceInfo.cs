@@ -1,5 +1,3 @@
-using ALVIRIOPrinterManager;
-
 namespace ALVIRIO.SDK.Xamarin.Printer
 {
 	/// <summary>

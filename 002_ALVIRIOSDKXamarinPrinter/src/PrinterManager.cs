@@ -605,7 +605,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		public void StartDiscoveryDevice(DeviceType deviceType, PortType portType, int timeout, Action completion)
 		{
 
-			if (deviceType == DeviceType.PRINTER)
+			if (deviceType == DeviceType.TYPE_PRINTER)
 			{
 				// Recorded before the TCP search starts, so GetFoundDevice switches to the TCP
 				// list immediately, even while the search is still running. Port types other than
@@ -1697,7 +1697,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 					// lists.
 					if (isUSB && btAddress == null)
 					{
-						DeviceInfo dev = new DeviceInfo(PortType.PORT_TYPE_USB, (string)deviceName);
+						DeviceInfo dev = new DeviceInfo(PortType.PORT_TYPE_USB, (string)deviceName, "");
 						list.Add(dev);
 					}
 					else if (!isUSB && btAddress != null)
