@@ -24,6 +24,7 @@ namespace Printer.Tests
 			EAAccessoryManager.SharedAccessoryManager.ConnectedAccessories = new[]
 			{
 				new EAAccessory("Scanner", "11:22:33:44:55:66", "com.other"),
+				new EAAccessory("Headset", "22:33:44:55:66:77"),
 				new EAAccessory("MP-B30", "AA:BB:CC:DD:EE:FF", Protocol),
 				new EAAccessory("RP-D10", null, Protocol),
 			};
@@ -98,6 +99,9 @@ namespace Printer.Tests
 			Assert.True(printer.IsConnect);
 			printer.Disconnect();
 			Assert.False(printer.IsConnect);
+			// An accessory may report its address in lower case; the same address still connects it.
+			EAAccessoryManager.SharedAccessoryManager.ConnectedAccessories = new[] { new EAAccessory("MP-B20", "aa:bb:cc:dd:ee:01", Protocol) };
+			printer.Connect(DeviceModel.DEVICE_MODEL_MP_B20, PortType.PORT_TYPE_BLUETOOTH, "aa:bb:cc:dd:ee:01");
 
 			Assert.Equal(new[]
 			{
@@ -105,6 +109,7 @@ namespace Printer.Tests
 				"Connect(302, MP-B30, 0)", "Disconnect()",
 				"Connect(302, MP-B30, 0)", "Disconnect()",
 				"Connect(295, RP-D10, 1)", "Disconnect()",
+				"Connect(298, MP-B20, 0)",
 			}, device.Log);
 		}
 

@@ -2,7 +2,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 {
 	/// <summary>
 	/// The value is a running index across all symbol families, not a width. For example,
-	/// QR_MODULE_SIZE_2 is 12, and AZTECCODE_MODULE_SIZE_16 is 70. Inserting a member would shift
+	/// QR_MODULE_SIZE_2 is 12, and AZTECCODE_MODULE_SIZE_16 is 71. Inserting a member would shift
 	/// every later value.
 	/// </summary>
 	public enum ModuleSize
@@ -77,7 +77,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		GS1DATABAR_MODULE_SIZE_15,
 		GS1DATABAR_MODULE_SIZE_16,
 		/// <summary>
-		/// Aztec sizes start at index 56.
+		/// Aztec sizes start at index 57.
 		/// </summary>
 		AZTECCODE_MODULE_SIZE_2,
 		AZTECCODE_MODULE_SIZE_3,

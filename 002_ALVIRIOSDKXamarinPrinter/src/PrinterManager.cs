@@ -277,10 +277,8 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 						{
 							throw new PrinterException(-1, "ALVIRIO EAAccessory is not connected.");
 						}
-						// The param is upper-cased before the comparison, so "aa:bb:..." matches
-						// an accessory reporting "AA:BB:...". The comparison is exact and
-						// case-sensitive, so the address the accessory reports must itself be
-						// upper-case for a match.
+						// The param and the address the accessory reports are both upper-cased
+						// before the comparison, so "aa:bb:..." matches "AA:BB:..." either way.
 						param = param.ToUpper();
 						DeviceInfo device = null;
 						foreach (var acc in accesssories)
@@ -288,7 +286,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 							if (acc == null) continue;
 							// The first matching accessory wins. If two entries report the same
 							// address, the later ones are ignored.
-							if (acc.BluetoothAddress.Equals(param))
+							if (acc.BluetoothAddress.ToUpper().Equals(param))
 							{
 								device = acc;
 								break;
@@ -1685,7 +1683,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 			for (int i = 0; i < returnLength; i++)
 			{
 				EAAccessory acc = accessories[i];
-				if (acc.ProtocolStrings[0].Equals(@"com.alvirio-ps.siieap"))
+				if (acc.ProtocolStrings.Length > 0 && acc.ProtocolStrings[0].Equals(@"com.alvirio-ps.siieap"))
 				{
 					NSString deviceName = (NSString)acc.Name;
 					// The Bluetooth address is read through key-value coding, because EAAccessory
