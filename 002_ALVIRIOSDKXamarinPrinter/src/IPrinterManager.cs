@@ -58,7 +58,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		/// Discovery runs with a timeout and signals through completion. Read the results with
 		/// GetFoundDevice after completion has been called.
 		/// </summary>
-		void StartDiscoveryDevice(DeviceType deviceType, PortType porType, int timeout, Action completion);
+		void StartDiscoveryDevice(DeviceType deviceType, PortType portType, int timeout, Action completion);
 		void CancelDiscoveryDevice();
 		/// <summary>
 		/// Returns the devices found by the most recent discovery.

@@ -272,8 +272,8 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 					// unchanged as a name.
 					if (Regex.IsMatch(param, "([0-9A-Fa-f]{2}:){5}[0-9A-Fa-f]{2}"))
 					{
-						var accesssories = GetConnectedEAAccessories(false);
-						if (accesssories == null || accesssories.Length == 0)
+						var accessories = GetConnectedEAAccessories(false);
+						if (accessories == null || accessories.Length == 0)
 						{
 							throw new PrinterException(-1, "ALVIRIO EAAccessory is not connected.");
 						}
@@ -281,7 +281,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 						// before the comparison, so "aa:bb:..." matches "AA:BB:..." either way.
 						param = param.ToUpper();
 						DeviceInfo device = null;
-						foreach (var acc in accesssories)
+						foreach (var acc in accessories)
 						{
 							if (acc == null) continue;
 							// The first matching accessory wins. If two entries report the same
@@ -309,15 +309,15 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 					{
 						// USB ignores param entirely. The first non-null USB accessory in the list
 						// is the one connected.
-						var accesssories = GetConnectedEAAccessories(true);
-						if (accesssories == null || accesssories.Length == 0)
+						var accessories = GetConnectedEAAccessories(true);
+						if (accessories == null || accessories.Length == 0)
 						{
 							throw new PrinterException(-1, "ALVIRIO EAAccessory is not connected.");
 						}
 						// Only one Connect call is made; the loop breaks after the first device.
 						// If every entry were null, no call would happen and error would stay
 						// null, so the method would return without throwing.
-						foreach (var device in accesssories)
+						foreach (var device in accessories)
 						{
 							if (device != null)
 							{
