@@ -168,7 +168,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		/// </summary>
 		public void SetBarcodeScannerChangedOfflineEventHandler(Action barcodeScannerChangedOfflineEventHandler)
 		{
-			if (!IsConnect) throw new PrinterException(-21, "Device is not connected.");
+			if (!IsConnect) throw new PrinterException(PrinterException.ERROR_DEVICE_NOT_CONNECTED, "Device is not connected.");
 			_barcodeScannerChangedOfflineEventHandler = barcodeScannerChangedOfflineEventHandler;
 			// Passing null clears the handler and reports nothing. The delegate is reassigned on
 			// every non-null set, so the callbacks still reach this instance if the delegate was
@@ -197,7 +197,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		/// </summary>
 		public void SetBarcodeScannerChangedOnlineEventHandler(Action barcodeScannerChangedOnlineEventHandler)
 		{
-			if (!IsConnect) throw new PrinterException(-21, "Device is not connected.");
+			if (!IsConnect) throw new PrinterException(PrinterException.ERROR_DEVICE_NOT_CONNECTED, "Device is not connected.");
 			_barcodeScannerChangedOnlineEventHandler = barcodeScannerChangedOnlineEventHandler;
 			if (barcodeScannerChangedOnlineEventHandler != null)
 			{
@@ -221,7 +221,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		/// </summary>
 		public void SetBarcodeScannerReadDataEventHandler(Action<byte[]> barcodeScannerReadDataEventHandler)
 		{
-			if (!IsConnect) throw new PrinterException(-21, "Device is not connected.");
+			if (!IsConnect) throw new PrinterException(PrinterException.ERROR_DEVICE_NOT_CONNECTED, "Device is not connected.");
 			_barcodeScannerReadDataEventHandler = barcodeScannerReadDataEventHandler;
 			_printer.Delegate = this;
 		}
@@ -232,7 +232,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		/// </summary>
 		public void SetStatusChangedEventHandler(Action<int> statusChangedEventHandler)
 		{
-			if (!IsConnect) throw new PrinterException(-21, "Device is not connected.");
+			if (!IsConnect) throw new PrinterException(PrinterException.ERROR_DEVICE_NOT_CONNECTED, "Device is not connected.");
 			GetStatus(out int[] buf);
 			_statusChangedEventHandler = statusChangedEventHandler;
 			_printer.Delegate = this;
@@ -246,7 +246,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		{
 			// A TCP device is connected by its IP address; every other port type is connected by
 			// its device name.
-			if (deviceInfo == null) throw new PrinterException(-9999, "deviceInfo is null");
+			if (deviceInfo == null) throw new PrinterException(PrinterException.ERROR_INVALID_PARAM, "deviceInfo is null");
 			string param;
 			var type = deviceInfo.PortType;
 			if (type == PortType.PORT_TYPE_TCP)
@@ -515,22 +515,22 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 					// being truncated by Convert.ToByte.
 					if (param == null || !(param is int))
 					{
-						throw new PrinterException(-9999, "param is not int value.");
+						throw new PrinterException(PrinterException.ERROR_INVALID_PARAM, "param is not int value.");
 					}
 					//Request ID
 					if ((int)param >= 0x100)
 					{
-						throw new PrinterException(-9999, "The value specified by param is 256 or more.");
+						throw new PrinterException(PrinterException.ERROR_INVALID_PARAM, "The value specified by param is 256 or more.");
 					}
 
 					if ((int)param < 0)
 					{
-						throw new PrinterException(-9999, "The value specified in param is less than 0.");
+						throw new PrinterException(PrinterException.ERROR_INVALID_PARAM, "The value specified in param is less than 0.");
 					}
 
 					if (typeof(T) != typeof(int))
 					{
-						throw new PrinterException(-9999, "T is not int.");
+						throw new PrinterException(PrinterException.ERROR_INVALID_PARAM, "T is not int.");
 					}
 
 					// Convert.ToByte cannot overflow here because the range was checked above.
@@ -541,7 +541,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 					//KeyCode ID
 					if (typeof(T) != typeof(string))
 					{
-						throw new PrinterException(-9999, "T is not string.");
+						throw new PrinterException(PrinterException.ERROR_INVALID_PARAM, "T is not string.");
 					}
 
 					// For KEY_CODE and the default case, param goes through NSObject.FromObject,
@@ -553,7 +553,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 				default:
 					if (typeof(T) != typeof(int))
 					{
-						throw new PrinterException(-9999, "T is not int.");
+						throw new PrinterException(PrinterException.ERROR_INVALID_PARAM, "T is not int.");
 					}
 
 					responseParam = NSObject.FromObject(param);
@@ -1057,22 +1057,22 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 				case DisplayResponseId.DISPLAY_OPTION_FONT_INFO:
 					if (param == null || !(param is int))
 					{
-						throw new PrinterException(-9999, "param is not int value.");
+						throw new PrinterException(PrinterException.ERROR_INVALID_PARAM, "param is not int value.");
 					}
 					//Font ID
 					if ((int)param >= 0x100)
 					{
-						throw new PrinterException(-9999, "The value specified by param is 256 or more.");
+						throw new PrinterException(PrinterException.ERROR_INVALID_PARAM, "The value specified by param is 256 or more.");
 					}
 
 					if ((int)param < 0)
 					{
-						throw new PrinterException(-9999, "The value specified in param is less than 0.");
+						throw new PrinterException(PrinterException.ERROR_INVALID_PARAM, "The value specified in param is less than 0.");
 					}
 
 					if (typeof(T) != typeof(int))
 					{
-						throw new PrinterException(-9999, "T is not int.");
+						throw new PrinterException(PrinterException.ERROR_INVALID_PARAM, "T is not int.");
 					}
 
 					// For example, param 5 is sent as the single byte 0x05.
@@ -1084,22 +1084,22 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 				case DisplayResponseId.DISPLAY_MEMORY_COPY_SLIDE:
 					if (param == null || !(param is int))
 					{
-						throw new PrinterException(-9999, "param is not int value.");
+						throw new PrinterException(PrinterException.ERROR_INVALID_PARAM, "param is not int value.");
 					}
 					//Target ID
 					if ((int)param >= 0x100)
 					{
-						throw new PrinterException(-9999, "The value specified by param is 256 or more.");
+						throw new PrinterException(PrinterException.ERROR_INVALID_PARAM, "The value specified by param is 256 or more.");
 					}
 
 					if ((int)param < 0)
 					{
-						throw new PrinterException(-9999, "The value specified in param is less than 0.");
+						throw new PrinterException(PrinterException.ERROR_INVALID_PARAM, "The value specified in param is less than 0.");
 					}
 
 					if (typeof(T) != typeof(string))
 					{
-						throw new PrinterException(-9999, "T is not string.");
+						throw new PrinterException(PrinterException.ERROR_INVALID_PARAM, "T is not string.");
 					}
 
 					var targetId = NSData.FromArray(new byte[] { Convert.ToByte(param) });
@@ -1108,7 +1108,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 				default:
 					if (typeof(T) != typeof(int))
 					{
-						throw new PrinterException(-9999, "T is not int.");
+						throw new PrinterException(PrinterException.ERROR_INVALID_PARAM, "T is not int.");
 					}
 					var responseParam = NSObject.FromObject(param);
 					_printer.GetDisplayResponse((int)responseId, responseParam, out respTable, out error);
@@ -1142,14 +1142,14 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 						// thrown.
 						if (typeof(T) != typeof(string))
 						{
-							throw new PrinterException(-9999, "T is not string.");
+							throw new PrinterException(PrinterException.ERROR_INVALID_PARAM, "T is not string.");
 						}
 						value = respTable.GetItem<NSString>(i).ToString();
 						break;
 					default:
 						if (typeof(T) != typeof(int))
 						{
-							throw new PrinterException(-9999, "T is not int.");
+							throw new PrinterException(PrinterException.ERROR_INVALID_PARAM, "T is not int.");
 						}
 						value = respTable.GetItem<NSNumber>(i).Int32Value;
 						break;
@@ -1807,7 +1807,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 			// The message includes the enum value, so an unmapped size can be identified from the
 			// exception alone.
-			throw new PrinterException(-9999, $"Parameter is invalid. moduleSize={moduleSize}");
+			throw new PrinterException(PrinterException.ERROR_INVALID_PARAM, $"Parameter is invalid. moduleSize={moduleSize}");
 		}
     }
 }
