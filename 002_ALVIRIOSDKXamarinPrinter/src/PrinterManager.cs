@@ -8,8 +8,8 @@ using ALVIRIOPrinterManagerWrapper;
 namespace ALVIRIO.SDK.Xamarin.Printer
 {
 	/// <summary>
-	/// Facade over the native wrapper. Each public call converts its enums to the wrapper's enums
-	/// by way of long, forwards the call, and turns any NSError with a nonzero code into a
+	/// Facade over the native wrapper. Each public call casts its enums to the wrapper's enums by
+	/// value, forwards the call, and turns any NSError with a nonzero code into a
 	/// PrinterException carrying that code and its localized description. This instance registers
 	/// itself as the wrapper's delegate so that status and scanner events reach the stored
 	/// handlers.
@@ -356,10 +356,9 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void CutPaper(CuttingMethod cuttingMethod)
 		{
-			// Enum values cross to the wrapper enum through long, so both enums must keep the same
+			// Enum values are cast to the wrapper enum by value, so both enums must keep the same
 			// numeric values; that holds for every cast of this kind below.
-			var cutMethod = (long)cuttingMethod;
-			_printer.CutPaper((ALVIRIOPrinterManagerWrapper.CuttingMethod)cutMethod, out NSError error);
+			_printer.CutPaper((ALVIRIOPrinterManagerWrapper.CuttingMethod)cuttingMethod, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -368,8 +367,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void FeedPosition(FeedPosition feedPosition)
 		{
-			var position = (long)feedPosition;
-			_printer.FeedPosition((ALVIRIOPrinterManagerWrapper.FeedPosition)position, out NSError error);
+			_printer.FeedPosition((ALVIRIOPrinterManagerWrapper.FeedPosition)feedPosition, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -378,9 +376,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void OpenDrawer(DrawerNum drawerNum, PulseWidth onOffTime)
 		{
-			var num = (long)drawerNum;
-			var time = (long)onOffTime;
-			_printer.OpenDrawer((ALVIRIOPrinterManagerWrapper.DrawerNum)num, (ALVIRIOPrinterManagerWrapper.PulseWidth)time, out NSError error);
+			_printer.OpenDrawer((ALVIRIOPrinterManagerWrapper.DrawerNum)drawerNum, (ALVIRIOPrinterManagerWrapper.PulseWidth)onOffTime, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -402,8 +398,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void ExternalBuzzer(BuzzerPattern buzzerPattern, int buzzerCount)
 		{
-			var pattern = (long)buzzerPattern;
-			_printer.ExternalBuzzer((ALVIRIOPrinterManagerWrapper.BuzzerPattern)pattern, (nint)buzzerCount, out NSError error);
+			_printer.ExternalBuzzer((ALVIRIOPrinterManagerWrapper.BuzzerPattern)buzzerPattern, (nint)buzzerCount, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -452,8 +447,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void RegisterLogo(string fileName, string logoId, Dithering dithering)
 		{
-			var dither = (long)dithering;
-			_printer.RegisterLogo(fileName, logoId, (ALVIRIOPrinterManagerWrapper.Dithering)dither, out NSError error);
+			_printer.RegisterLogo(fileName, logoId, (ALVIRIOPrinterManagerWrapper.Dithering)dithering, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -664,8 +658,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void ControlTransaction(TransactionFunction control)
 		{
-			long cont = (long)control;
-			_printer.ControlTransaction((ALVIRIOPrinterManagerWrapper.TransactionFunction)cont, out NSError error);
+			_printer.ControlTransaction((ALVIRIOPrinterManagerWrapper.TransactionFunction)control, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -674,8 +667,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void Defragment(MemoryArea memoryArea)
 		{
-			long area = (long)memoryArea;
-			_printer.Defragment((ALVIRIOPrinterManagerWrapper.MemoryArea)area, out NSError error);
+			_printer.Defragment((ALVIRIOPrinterManagerWrapper.MemoryArea)memoryArea, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -684,8 +676,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void InitializeMemoryArea(MemoryArea memoryArea)
 		{
-			long area = (long)memoryArea;
-			_printer.InitializeMemoryArea((ALVIRIOPrinterManagerWrapper.MemoryArea)area, out NSError error);
+			_printer.InitializeMemoryArea((ALVIRIOPrinterManagerWrapper.MemoryArea)memoryArea, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -778,8 +769,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void SetTemplateTextAlignment(PrintAlignment alignment)
 		{
-			long align = (long)alignment;
-			_printer.SetTemplateTextAlignment((ALVIRIOPrinterManagerWrapper.PrintAlignment)align, out NSError error);
+			_printer.SetTemplateTextAlignment((ALVIRIOPrinterManagerWrapper.PrintAlignment)alignment, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -806,8 +796,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void SetTemplateTextBold(CharacterBold bold)
 		{
-			long cBold = (long)bold;
-			_printer.SetTemplateTextBold((ALVIRIOPrinterManagerWrapper.CharacterBold)cBold, out NSError error);
+			_printer.SetTemplateTextBold((ALVIRIOPrinterManagerWrapper.CharacterBold)bold, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -816,8 +805,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void SetTemplateTextUnderline(CharacterUnderline underline)
 		{
-			long cUnderline = (long)underline;
-			_printer.SetTemplateTextUnderline((ALVIRIOPrinterManagerWrapper.CharacterUnderline)cUnderline, out NSError error);
+			_printer.SetTemplateTextUnderline((ALVIRIOPrinterManagerWrapper.CharacterUnderline)underline, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -826,8 +814,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void SetTemplateTextSize(CharacterScale scale)
 		{
-			long cScale = (long)scale;
-			_printer.SetTemplateTextSize((ALVIRIOPrinterManagerWrapper.CharacterScale)cScale, out NSError error);
+			_printer.SetTemplateTextSize((ALVIRIOPrinterManagerWrapper.CharacterScale)scale, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -836,8 +823,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void SetTemplateTextFont(CharacterFont font)
 		{
-			long cFont = (long)font;
-			_printer.SetTemplateTextFont((ALVIRIOPrinterManagerWrapper.CharacterFont)cFont, out NSError error);
+			_printer.SetTemplateTextFont((ALVIRIOPrinterManagerWrapper.CharacterFont)font, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -846,8 +832,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void SetTemplateTextRegisteredFont(RegisteredFont font)
 		{
-			long cFont = (long)font;
-			_printer.SetTemplateTextRegisteredFont((ALVIRIOPrinterManagerWrapper.RegisteredFont)cFont, out NSError error);
+			_printer.SetTemplateTextRegisteredFont((ALVIRIOPrinterManagerWrapper.RegisteredFont)font, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -902,10 +887,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		public void SetTemplateQRCodeData(int mapID, ModuleSize moduleSize, ErrorCorrection errorCorrection, QrDataMode mode, QrQuietZone qrQuietZone, string text)
 		{
 			var modSize = ConvertModuleSize(moduleSize);
-			long errCorrection = (long)errorCorrection;
-			long qMode = (long)mode;
-			long zone = (long)qrQuietZone;
-			_printer.SetTemplateQRCodeData(mapID, modSize, (ALVIRIOPrinterManagerWrapper.ErrorCorrection)errCorrection, (ALVIRIOPrinterManagerWrapper.QRDataMode)qMode, (ALVIRIOPrinterManagerWrapper.QRQuietZone)zone, text, out NSError error);
+			_printer.SetTemplateQRCodeData(mapID, modSize, (ALVIRIOPrinterManagerWrapper.ErrorCorrection)errorCorrection, (ALVIRIOPrinterManagerWrapper.QRDataMode)mode, (ALVIRIOPrinterManagerWrapper.QRQuietZone)qrQuietZone, text, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -924,10 +906,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		public void SetTemplateQRCodeData(int mapID, ModuleSize moduleSize, ErrorCorrection errorCorrection, QrDataMode mode, QrQuietZone qrQuietZone, byte[] data)
 		{
 			var modSize = ConvertModuleSize(moduleSize);
-			long errCorrection = (long)errorCorrection;
-			long qMode = (long)mode;
-			long zone = (long)qrQuietZone;
-			_printer.SetTemplateQRCodeData(mapID, modSize, (ALVIRIOPrinterManagerWrapper.ErrorCorrection)errCorrection, (ALVIRIOPrinterManagerWrapper.QRDataMode)qMode, (ALVIRIOPrinterManagerWrapper.QRQuietZone)zone, NSData.FromArray(data), out NSError error);
+			_printer.SetTemplateQRCodeData(mapID, modSize, (ALVIRIOPrinterManagerWrapper.ErrorCorrection)errorCorrection, (ALVIRIOPrinterManagerWrapper.QRDataMode)mode, (ALVIRIOPrinterManagerWrapper.QRQuietZone)qrQuietZone, NSData.FromArray(data), out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1035,8 +1014,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void ControlMacroRegistration(int macroID, MacroRegistrationFunction control)
 		{
-			long cont = (long)control;
-			_printer.ControlMacroRegistration(macroID, (ALVIRIOPrinterManagerWrapper.MacroRegistrationFunction)cont, out NSError error);
+			_printer.ControlMacroRegistration(macroID, (ALVIRIOPrinterManagerWrapper.MacroRegistrationFunction)control, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1171,14 +1149,8 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		public void SendTextEx(string text, CharacterBold bold, CharacterUnderline underline, CharacterReverse reverse,
 							CharacterFont font, CharacterScale scale, PrintAlignment alignment)
 		{
-			long cBold = (long)bold;
-			long cUnderline = (long)underline;
-			long cReverse = (long)reverse;
-			long cFont = (long)font;
-			long cScale = (long)scale;
-			long align = (long)alignment;
-			_printer.SendTextEx(text, (ALVIRIOPrinterManagerWrapper.CharacterBold)cBold, (ALVIRIOPrinterManagerWrapper.CharacterUnderline)cUnderline, (ALVIRIOPrinterManagerWrapper.CharacterReverse)cReverse,
-								 (ALVIRIOPrinterManagerWrapper.CharacterFont)cFont, (ALVIRIOPrinterManagerWrapper.CharacterScale)cScale, (ALVIRIOPrinterManagerWrapper.PrintAlignment)align, out NSError error);
+			_printer.SendTextEx(text, (ALVIRIOPrinterManagerWrapper.CharacterBold)bold, (ALVIRIOPrinterManagerWrapper.CharacterUnderline)underline, (ALVIRIOPrinterManagerWrapper.CharacterReverse)reverse,
+								 (ALVIRIOPrinterManagerWrapper.CharacterFont)font, (ALVIRIOPrinterManagerWrapper.CharacterScale)scale, (ALVIRIOPrinterManagerWrapper.PrintAlignment)alignment, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1188,16 +1160,9 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		public void SendTextEx(string text, CharacterBold bold, CharacterUnderline underline, CharacterReverse reverse,
 							CharacterInversion inversion, CharacterFont font, CharacterScale scale, PrintAlignment alignment)
 		{
-			long cBold = (long)bold;
-			long cUnderline = (long)underline;
-			long cReverse = (long)reverse;
-			long cInversion = (long)inversion;
-			long cFont = (long)font;
-			long cScale = (long)scale;
-			long align = (long)alignment;
-			_printer.SendTextEx(text, (ALVIRIOPrinterManagerWrapper.CharacterBold)cBold, (ALVIRIOPrinterManagerWrapper.CharacterUnderline)cUnderline, (ALVIRIOPrinterManagerWrapper.CharacterReverse)cReverse,
-								(ALVIRIOPrinterManagerWrapper.CharacterInversion)cInversion, (ALVIRIOPrinterManagerWrapper.CharacterFont)cFont, (ALVIRIOPrinterManagerWrapper.CharacterScale)cScale,
-								(ALVIRIOPrinterManagerWrapper.PrintAlignment)align, out NSError error);
+			_printer.SendTextEx(text, (ALVIRIOPrinterManagerWrapper.CharacterBold)bold, (ALVIRIOPrinterManagerWrapper.CharacterUnderline)underline, (ALVIRIOPrinterManagerWrapper.CharacterReverse)reverse,
+								(ALVIRIOPrinterManagerWrapper.CharacterInversion)inversion, (ALVIRIOPrinterManagerWrapper.CharacterFont)font, (ALVIRIOPrinterManagerWrapper.CharacterScale)scale,
+								(ALVIRIOPrinterManagerWrapper.PrintAlignment)alignment, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1206,13 +1171,9 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void PrintBarcode(BarcodeSymbol barcodeSymbol, string text, ModuleSize moduleSize, int moduleHeight, HriPosition hriPosition, CharacterFont hriFont, PrintAlignment alignment)
 		{
-			long symbol = (long)barcodeSymbol;
 			var size = ConvertModuleSize(moduleSize);
-			long position = (long)hriPosition;
-			long font = (long)hriFont;
-			long align = (long)alignment;
-			_printer.PrintBarcode((ALVIRIOPrinterManagerWrapper.BarcodeSymbol)symbol, text, size, (nint)moduleHeight,
-							(ALVIRIOPrinterManagerWrapper.HriPosition)position, (ALVIRIOPrinterManagerWrapper.CharacterFont)font, (ALVIRIOPrinterManagerWrapper.PrintAlignment)align, out NSError error);
+			_printer.PrintBarcode((ALVIRIOPrinterManagerWrapper.BarcodeSymbol)barcodeSymbol, text, size, (nint)moduleHeight,
+							(ALVIRIOPrinterManagerWrapper.HriPosition)hriPosition, (ALVIRIOPrinterManagerWrapper.CharacterFont)hriFont, (ALVIRIOPrinterManagerWrapper.PrintAlignment)alignment, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1221,14 +1182,9 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void PrintBarcode(BarcodeSymbol barcodeSymbol, string text, ModuleSize moduleSize, int moduleHeight, HriPosition hriPosition, CharacterFont hriFont, PrintAlignment alignment, NwRatio nwRatio)
 		{
-			long symbol = (long)barcodeSymbol;
 			var size = ConvertModuleSize(moduleSize);
-			long position = (long)hriPosition;
-			long font = (long)hriFont;
-			long align = (long)alignment;
-			long ratio = (long)nwRatio;
-			_printer.PrintBarcode((ALVIRIOPrinterManagerWrapper.BarcodeSymbol)symbol, text, size, (nint)moduleHeight,
-							(ALVIRIOPrinterManagerWrapper.HriPosition)position, (ALVIRIOPrinterManagerWrapper.CharacterFont)font, (ALVIRIOPrinterManagerWrapper.PrintAlignment)align, (ALVIRIOPrinterManagerWrapper.NwRatio)ratio, out NSError error);
+			_printer.PrintBarcode((ALVIRIOPrinterManagerWrapper.BarcodeSymbol)barcodeSymbol, text, size, (nint)moduleHeight,
+							(ALVIRIOPrinterManagerWrapper.HriPosition)hriPosition, (ALVIRIOPrinterManagerWrapper.CharacterFont)hriFont, (ALVIRIOPrinterManagerWrapper.PrintAlignment)alignment, (ALVIRIOPrinterManagerWrapper.NwRatio)nwRatio, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1237,13 +1193,9 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void PrintBarcode(BarcodeSymbol barcodeSymbol, byte[] data, ModuleSize moduleSize, int moduleHeight, HriPosition hriPosition, CharacterFont hriFont, PrintAlignment alignment)
 		{
-			long symbol = (long)barcodeSymbol;
 			var size = ConvertModuleSize(moduleSize);
-			long position = (long)hriPosition;
-			long font = (long)hriFont;
-			long align = (long)alignment;
-			_printer.PrintBarcode((ALVIRIOPrinterManagerWrapper.BarcodeSymbol)symbol, NSData.FromArray(data), size, (nint)moduleHeight,
-							(ALVIRIOPrinterManagerWrapper.HriPosition)position, (ALVIRIOPrinterManagerWrapper.CharacterFont)font, (ALVIRIOPrinterManagerWrapper.PrintAlignment)align, out NSError error);
+			_printer.PrintBarcode((ALVIRIOPrinterManagerWrapper.BarcodeSymbol)barcodeSymbol, NSData.FromArray(data), size, (nint)moduleHeight,
+							(ALVIRIOPrinterManagerWrapper.HriPosition)hriPosition, (ALVIRIOPrinterManagerWrapper.CharacterFont)hriFont, (ALVIRIOPrinterManagerWrapper.PrintAlignment)alignment, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1252,12 +1204,9 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void PrintPDF417(string text, ErrorCorrection errorCorrection, int row, int column, ModuleSize moduleSize, int moduleHeight, PrintAlignment alignment, Pdf417Symbol pdf417Symbol)
 		{
-			long errCorrection = (long)errorCorrection;
 			var size = ConvertModuleSize(moduleSize);
-			long align = (long)alignment;
-			long symbol = (long)pdf417Symbol;
-			_printer.PrintPDF417(text, (ALVIRIOPrinterManagerWrapper.ErrorCorrection)errCorrection, (nint)row, (nint)column, size, (nint)moduleHeight, (ALVIRIOPrinterManagerWrapper.PrintAlignment)align,
-							(ALVIRIOPrinterManagerWrapper.Pdf417Symbol)symbol, out NSError error);
+			_printer.PrintPDF417(text, (ALVIRIOPrinterManagerWrapper.ErrorCorrection)errorCorrection, (nint)row, (nint)column, size, (nint)moduleHeight, (ALVIRIOPrinterManagerWrapper.PrintAlignment)alignment,
+							(ALVIRIOPrinterManagerWrapper.Pdf417Symbol)pdf417Symbol, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1266,12 +1215,9 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void PrintQRcode(string text, ErrorCorrection errorCorrection, ModuleSize moduleSize, PrintAlignment alignment, QrModel model)
 		{
-			long errCorrection = (long)errorCorrection;
 			var size = ConvertModuleSize(moduleSize);
-			long align = (long)alignment;
-			long modelValue = (long)model;
-			_printer.PrintQRcode(text, (ALVIRIOPrinterManagerWrapper.ErrorCorrection)errCorrection, size, (ALVIRIOPrinterManagerWrapper.PrintAlignment)align,
-							(ALVIRIOPrinterManagerWrapper.QRModel)modelValue, out NSError error);
+			_printer.PrintQRcode(text, (ALVIRIOPrinterManagerWrapper.ErrorCorrection)errorCorrection, size, (ALVIRIOPrinterManagerWrapper.PrintAlignment)alignment,
+							(ALVIRIOPrinterManagerWrapper.QRModel)model, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1280,11 +1226,9 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void PrintDataMatrix(string text, DataMatrixModule dataMatrixModule, ModuleSize moduleSize, PrintAlignment alignment)
 		{
-			long dataModule = (long)dataMatrixModule;
 			var size = ConvertModuleSize(moduleSize);
-			long align = (long)alignment;
-			_printer.PrintDataMatrix(text, (ALVIRIOPrinterManagerWrapper.DataMatrixModule)dataModule, size,
-							(ALVIRIOPrinterManagerWrapper.PrintAlignment)align, out NSError error);
+			_printer.PrintDataMatrix(text, (ALVIRIOPrinterManagerWrapper.DataMatrixModule)dataMatrixModule, size,
+							(ALVIRIOPrinterManagerWrapper.PrintAlignment)alignment, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1293,10 +1237,8 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void PrintMaxiCode(string text, MaxiCodeMode maxiCodeMode, PrintAlignment alignment)
 		{
-			long modeValue = (long)maxiCodeMode;
-			long align = (long)alignment;
-			_printer.PrintMaxiCode(text, (ALVIRIOPrinterManagerWrapper.MaxiCodeMode)modeValue,
-							(ALVIRIOPrinterManagerWrapper.PrintAlignment)align, out NSError error);
+			_printer.PrintMaxiCode(text, (ALVIRIOPrinterManagerWrapper.MaxiCodeMode)maxiCodeMode,
+							(ALVIRIOPrinterManagerWrapper.PrintAlignment)alignment, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1306,9 +1248,8 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		public void PrintGS1DataBarStacked(string text, ModuleSize moduleSize, PrintAlignment alignment)
 		{
 			var size = ConvertModuleSize(moduleSize);
-			long align = (long)alignment;
 			_printer.PrintGS1DataBarStacked(text, size,
-							(ALVIRIOPrinterManagerWrapper.PrintAlignment)align, out NSError error);
+							(ALVIRIOPrinterManagerWrapper.PrintAlignment)alignment, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1318,9 +1259,8 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		public void PrintGS1DataBarStackedOmnidirectional(string text, int moduleHeight, ModuleSize moduleSize, PrintAlignment alignment)
 		{
 			var size = ConvertModuleSize(moduleSize);
-			long align = (long)alignment;
 			_printer.PrintGS1DataBarStackedOmnidirectional(text, (nint)moduleHeight, size,
-							(ALVIRIOPrinterManagerWrapper.PrintAlignment)align, out NSError error);
+							(ALVIRIOPrinterManagerWrapper.PrintAlignment)alignment, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1330,9 +1270,8 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		public void PrintGS1DataBarExpandedStacked(string text, int column, ModuleSize moduleSize, PrintAlignment alignment)
 		{
 			var size = ConvertModuleSize(moduleSize);
-			long align = (long)alignment;
 			_printer.PrintGS1DataBarExpandedStacked(text, (nint)column, size,
-							(ALVIRIOPrinterManagerWrapper.PrintAlignment)align, out NSError error);
+							(ALVIRIOPrinterManagerWrapper.PrintAlignment)alignment, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1342,10 +1281,8 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		public void PrintAztecCode(string text, int layer, int errorCorrection, ModuleSize moduleSize, AztecSymbol aztecSymbol, PrintAlignment alignment)
 		{
 			var size = ConvertModuleSize(moduleSize);
-			long symbol = (long)aztecSymbol;
-			long align = (long)alignment;
 			_printer.PrintAztecCode(text, (nint)layer, (nint)errorCorrection, size,
-							(ALVIRIOPrinterManagerWrapper.AztecSymbol)symbol, (ALVIRIOPrinterManagerWrapper.PrintAlignment)align, out NSError error);
+							(ALVIRIOPrinterManagerWrapper.AztecSymbol)aztecSymbol, (ALVIRIOPrinterManagerWrapper.PrintAlignment)alignment, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1366,9 +1303,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void SendDataFile(string fileName, PrintAlignment alignment, Dithering dithering)
 		{
-			long align = (long)alignment;
-			long dither = (long)dithering;
-			_printer.SendDataFile(fileName, (ALVIRIOPrinterManagerWrapper.PrintAlignment)align, (ALVIRIOPrinterManagerWrapper.Dithering)dither, out NSError error);
+			_printer.SendDataFile(fileName, (ALVIRIOPrinterManagerWrapper.PrintAlignment)alignment, (ALVIRIOPrinterManagerWrapper.Dithering)dithering, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1377,8 +1312,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void PrintLogo(string logoId, PrintAlignment alignment)
 		{
-			long align = (long)alignment;
-			_printer.PrintLogo(logoId, (ALVIRIOPrinterManagerWrapper.PrintAlignment)align, out NSError error);
+			_printer.PrintLogo(logoId, (ALVIRIOPrinterManagerWrapper.PrintAlignment)alignment, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1419,8 +1353,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void SetPageModeDirection(Direction direction)
 		{
-			long dir = (long)direction;
-			_printer.SetPageModeDirection((ALVIRIOPrinterManagerWrapper.Direction)dir, out NSError error);
+			_printer.SetPageModeDirection((ALVIRIOPrinterManagerWrapper.Direction)direction, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1441,8 +1374,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		/// </summary>
 		public void PrintPageMode(CuttingMethod cuttingMethod)
 		{
-			long cutMethod = (long)cuttingMethod;
-			_printer.PrintPageMode((ALVIRIOPrinterManagerWrapper.CuttingMethod)cutMethod, out NSError error);
+			_printer.PrintPageMode((ALVIRIOPrinterManagerWrapper.CuttingMethod)cuttingMethod, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1461,13 +1393,8 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		public void PrintPageModeTextEx(int startX, int startY, string text, CharacterBold bold, CharacterUnderline underline,
 							CharacterReverse reverse, CharacterFont font, CharacterScale scale)
 		{
-			long cBold = (long)bold;
-			long cUnderline = (long)underline;
-			long cReverse = (long)reverse;
-			long cFont = (long)font;
-			long cScale = (long)scale;
-			_printer.PrintPageModeTextEx((nint)startX, (nint)startY, text, (ALVIRIOPrinterManagerWrapper.CharacterBold)cBold, (ALVIRIOPrinterManagerWrapper.CharacterUnderline)cUnderline,
-								(ALVIRIOPrinterManagerWrapper.CharacterReverse)cReverse, (ALVIRIOPrinterManagerWrapper.CharacterFont)cFont, (ALVIRIOPrinterManagerWrapper.CharacterScale)cScale,
+			_printer.PrintPageModeTextEx((nint)startX, (nint)startY, text, (ALVIRIOPrinterManagerWrapper.CharacterBold)bold, (ALVIRIOPrinterManagerWrapper.CharacterUnderline)underline,
+								(ALVIRIOPrinterManagerWrapper.CharacterReverse)reverse, (ALVIRIOPrinterManagerWrapper.CharacterFont)font, (ALVIRIOPrinterManagerWrapper.CharacterScale)scale,
 								out NSError error);
 			if (error != null && error.Code != 0)
 			{
@@ -1478,12 +1405,9 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		public void PrintPageModeBarcode(int startX, int startY, BarcodeSymbol barcodeSymbol, string text, ModuleSize moduleSize,
 							int moduleHeight, HriPosition hriPosition, CharacterFont hriFont)
 		{
-			long symbol = (long)barcodeSymbol;
 			var size = ConvertModuleSize(moduleSize);
-			long position = (long)hriPosition;
-			long font = (long)hriFont;
-			_printer.PrintPageModeBarcode((nint)startX, (nint)startY, (ALVIRIOPrinterManagerWrapper.BarcodeSymbol)symbol, text,
-							size, (nint)moduleHeight, (ALVIRIOPrinterManagerWrapper.HriPosition)position, (ALVIRIOPrinterManagerWrapper.CharacterFont)font, out NSError error);
+			_printer.PrintPageModeBarcode((nint)startX, (nint)startY, (ALVIRIOPrinterManagerWrapper.BarcodeSymbol)barcodeSymbol, text,
+							size, (nint)moduleHeight, (ALVIRIOPrinterManagerWrapper.HriPosition)hriPosition, (ALVIRIOPrinterManagerWrapper.CharacterFont)hriFont, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1493,13 +1417,9 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		public void PrintPageModeBarcode(int startX, int startY, BarcodeSymbol barcodeSymbol, string text, ModuleSize moduleSize,
 							int moduleHeight, HriPosition hriPosition, CharacterFont hriFont, NwRatio nwRatio)
 		{
-			long symbol = (long)barcodeSymbol;
 			var size = ConvertModuleSize(moduleSize);
-			long position = (long)hriPosition;
-			long font = (long)hriFont;
-			long ratio = (long)nwRatio;
-			_printer.PrintPageModeBarcode((nint)startX, (nint)startY, (ALVIRIOPrinterManagerWrapper.BarcodeSymbol)symbol, text,
-							size, (nint)moduleHeight, (ALVIRIOPrinterManagerWrapper.HriPosition)position, (ALVIRIOPrinterManagerWrapper.CharacterFont)font, (ALVIRIOPrinterManagerWrapper.NwRatio)ratio, out NSError error);
+			_printer.PrintPageModeBarcode((nint)startX, (nint)startY, (ALVIRIOPrinterManagerWrapper.BarcodeSymbol)barcodeSymbol, text,
+							size, (nint)moduleHeight, (ALVIRIOPrinterManagerWrapper.HriPosition)hriPosition, (ALVIRIOPrinterManagerWrapper.CharacterFont)hriFont, (ALVIRIOPrinterManagerWrapper.NwRatio)nwRatio, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1509,12 +1429,9 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		public void PrintPageModeBarcode(int startX, int startY, BarcodeSymbol barcodeSymbol, byte[] data, ModuleSize moduleSize,
 									  int moduleHeight, HriPosition hriPosition, CharacterFont hriFont)
 		{
-			long symbol = (long)barcodeSymbol;
 			var size = ConvertModuleSize(moduleSize);
-			long position = (long)hriPosition;
-			long font = (long)hriFont;
-			_printer.PrintPageModeBarcode((nint)startX, (nint)startY, (ALVIRIOPrinterManagerWrapper.BarcodeSymbol)symbol, NSData.FromArray(data),
-							size, (nint)moduleHeight, (ALVIRIOPrinterManagerWrapper.HriPosition)position, (ALVIRIOPrinterManagerWrapper.CharacterFont)font, out NSError error);
+			_printer.PrintPageModeBarcode((nint)startX, (nint)startY, (ALVIRIOPrinterManagerWrapper.BarcodeSymbol)barcodeSymbol, NSData.FromArray(data),
+							size, (nint)moduleHeight, (ALVIRIOPrinterManagerWrapper.HriPosition)hriPosition, (ALVIRIOPrinterManagerWrapper.CharacterFont)hriFont, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1524,11 +1441,9 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		public void PrintPageModePDF417(int startX, int startY, string text, ErrorCorrection errorCorrection,
 									  int row, int column, ModuleSize moduleSize, int moduleHeight, Pdf417Symbol pdf417Symbol)
 		{
-			long errCorrection = (long)errorCorrection;
 			var size = ConvertModuleSize(moduleSize);
-			long symbol = (long)pdf417Symbol;
-			_printer.PrintPageModePDF417((nint)startX, (nint)startY, text, (ALVIRIOPrinterManagerWrapper.ErrorCorrection)errCorrection,
-							  (nint)row, (nint)column, size, (nint)moduleHeight, (ALVIRIOPrinterManagerWrapper.Pdf417Symbol)symbol, out NSError error);
+			_printer.PrintPageModePDF417((nint)startX, (nint)startY, text, (ALVIRIOPrinterManagerWrapper.ErrorCorrection)errorCorrection,
+							  (nint)row, (nint)column, size, (nint)moduleHeight, (ALVIRIOPrinterManagerWrapper.Pdf417Symbol)pdf417Symbol, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1538,11 +1453,9 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		public void PrintPageModeQRcode(int startX, int startY, string text, ErrorCorrection errorCorrection,
 									  ModuleSize moduleSize, QrModel model)
 		{
-			long errCorrection = (long)errorCorrection;
 			var size = ConvertModuleSize(moduleSize);
-			long modelValue = (long)model;
-			_printer.PrintPageModeQRcode((nint)startX, (nint)startY, text, (ALVIRIOPrinterManagerWrapper.ErrorCorrection)errCorrection,
-							 size, (ALVIRIOPrinterManagerWrapper.QRModel)modelValue, out NSError error);
+			_printer.PrintPageModeQRcode((nint)startX, (nint)startY, text, (ALVIRIOPrinterManagerWrapper.ErrorCorrection)errorCorrection,
+							 size, (ALVIRIOPrinterManagerWrapper.QRModel)model, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1551,9 +1464,8 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void PrintPageModeDataMatrix(int startX, int startY, string text, DataMatrixModule dataMatrixModule, ModuleSize moduleSize)
 		{
-			long dataModule = (long)dataMatrixModule;
 			var size = ConvertModuleSize(moduleSize);
-			_printer.PrintPageModeDataMatrix((nint)startX, (nint)startY, text, (ALVIRIOPrinterManagerWrapper.DataMatrixModule)dataModule,
+			_printer.PrintPageModeDataMatrix((nint)startX, (nint)startY, text, (ALVIRIOPrinterManagerWrapper.DataMatrixModule)dataMatrixModule,
 							 size, out NSError error);
 			if (error != null && error.Code != 0)
 			{
@@ -1563,8 +1475,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void PrintPageModeMaxiCode(int startX, int startY, string text, MaxiCodeMode maxiCodeMode)
 		{
-			long modeValue = (long)maxiCodeMode;
-			_printer.PrintPageModeMaxiCode((nint)startX, (nint)startY, text, (ALVIRIOPrinterManagerWrapper.MaxiCodeMode)modeValue, out NSError error);
+			_printer.PrintPageModeMaxiCode((nint)startX, (nint)startY, text, (ALVIRIOPrinterManagerWrapper.MaxiCodeMode)maxiCodeMode, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1606,9 +1517,8 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 							ModuleSize moduleSize, AztecSymbol aztecSymbol)
 		{
 			var size = ConvertModuleSize(moduleSize);
-			long symbol = (long)aztecSymbol;
 			_printer.PrintPageModeAztecCode((nint)startX, (nint)startY, text, (nint)layer, (nint)errorCorrection,
-							size, (ALVIRIOPrinterManagerWrapper.AztecSymbol)symbol, out NSError error);
+							size, (ALVIRIOPrinterManagerWrapper.AztecSymbol)aztecSymbol, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1626,8 +1536,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void PrintPageModeImageFile(int startX, int startY, string fileName, Dithering dithering)
 		{
-			long dither = (long)dithering;
-			_printer.PrintPageModeImageFile((nint)startX, (nint)startY, fileName, (ALVIRIOPrinterManagerWrapper.Dithering)dither, out NSError error);
+			_printer.PrintPageModeImageFile((nint)startX, (nint)startY, fileName, (ALVIRIOPrinterManagerWrapper.Dithering)dithering, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1636,9 +1545,8 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void PrintPageModeRectangle(int startX, int startY, int endX, int endY, LineStyle lineStyle)
 		{
-			long style = (long)lineStyle;
 			_printer.PrintPageModeRectangle((nint)startX, (nint)startY, (nint)endX, (nint)endY,
-							(ALVIRIOPrinterManagerWrapper.LineStyle)style, out NSError error);
+							(ALVIRIOPrinterManagerWrapper.LineStyle)lineStyle, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1647,9 +1555,8 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void PrintPageModeLine(int startX, int startY, int endX, int endY, LineStyle lineStyle)
 		{
-			long style = (long)lineStyle;
 			_printer.PrintPageModeLine((nint)startX, (nint)startY, (nint)endX, (nint)endY,
-							(ALVIRIOPrinterManagerWrapper.LineStyle)style, out NSError error);
+							(ALVIRIOPrinterManagerWrapper.LineStyle)lineStyle, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
