@@ -1,5 +1,5 @@
 // Stand-in for the printer maker's native wrapper's enums (not available outside iOS). The facade
-// converts to them through long, so only ModuleSize, which it maps by name, names its members.
+// casts to them by value, so only ModuleSize, which it maps by name, names its members.
 namespace ALVIRIOPrinterManagerWrapper
 {
 	public enum AztecSymbol : long { }
