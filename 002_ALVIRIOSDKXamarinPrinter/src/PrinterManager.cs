@@ -389,7 +389,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		/// </summary>
 		public void Buzzer(int onTime, int offTime)
 		{
-			_printer.Buzzer((nint)onTime, (nint)offTime, out NSError error);
+			_printer.Buzzer(onTime, offTime, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -398,7 +398,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void ExternalBuzzer(BuzzerPattern buzzerPattern, int buzzerCount)
 		{
-			_printer.ExternalBuzzer((ALVIRIOPrinterManagerWrapper.BuzzerPattern)buzzerPattern, (nint)buzzerCount, out NSError error);
+			_printer.ExternalBuzzer((ALVIRIOPrinterManagerWrapper.BuzzerPattern)buzzerPattern, buzzerCount, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -465,7 +465,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void RegisterStyleSheet(string fileName, int cssId)
 		{
-			_printer.RegisterStyleSheet(fileName, (nint)cssId, out NSError error);
+			_printer.RegisterStyleSheet(fileName, cssId, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -474,7 +474,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void UnregisterStyleSheet(int cssId)
 		{
-			_printer.UnregisterStyleSheet((nint)cssId, out NSError error);
+			_printer.UnregisterStyleSheet(cssId, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -612,7 +612,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 					case PortType.PORT_TYPE_TCP:
 						// The first argument is passed as a fixed 1. The printers passed to the
 						// callback are ignored, and the results are read later from FoundPrinter.
-						_printer.StartDiscoveryPrinter((nint)1, (nint)timeout, (NSObject[] printers) =>
+						_printer.StartDiscoveryPrinter(1, timeout, (NSObject[] printers) =>
 						{
 							lastDiscoverPortType = portType;
 							completion?.Invoke();
@@ -1172,7 +1172,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		public void PrintBarcode(BarcodeSymbol barcodeSymbol, string text, ModuleSize moduleSize, int moduleHeight, HriPosition hriPosition, CharacterFont hriFont, PrintAlignment alignment)
 		{
 			var size = ConvertModuleSize(moduleSize);
-			_printer.PrintBarcode((ALVIRIOPrinterManagerWrapper.BarcodeSymbol)barcodeSymbol, text, size, (nint)moduleHeight,
+			_printer.PrintBarcode((ALVIRIOPrinterManagerWrapper.BarcodeSymbol)barcodeSymbol, text, size, moduleHeight,
 							(ALVIRIOPrinterManagerWrapper.HriPosition)hriPosition, (ALVIRIOPrinterManagerWrapper.CharacterFont)hriFont, (ALVIRIOPrinterManagerWrapper.PrintAlignment)alignment, out NSError error);
 			if (error != null && error.Code != 0)
 			{
@@ -1183,7 +1183,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		public void PrintBarcode(BarcodeSymbol barcodeSymbol, string text, ModuleSize moduleSize, int moduleHeight, HriPosition hriPosition, CharacterFont hriFont, PrintAlignment alignment, NwRatio nwRatio)
 		{
 			var size = ConvertModuleSize(moduleSize);
-			_printer.PrintBarcode((ALVIRIOPrinterManagerWrapper.BarcodeSymbol)barcodeSymbol, text, size, (nint)moduleHeight,
+			_printer.PrintBarcode((ALVIRIOPrinterManagerWrapper.BarcodeSymbol)barcodeSymbol, text, size, moduleHeight,
 							(ALVIRIOPrinterManagerWrapper.HriPosition)hriPosition, (ALVIRIOPrinterManagerWrapper.CharacterFont)hriFont, (ALVIRIOPrinterManagerWrapper.PrintAlignment)alignment, (ALVIRIOPrinterManagerWrapper.NwRatio)nwRatio, out NSError error);
 			if (error != null && error.Code != 0)
 			{
@@ -1194,7 +1194,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		public void PrintBarcode(BarcodeSymbol barcodeSymbol, byte[] data, ModuleSize moduleSize, int moduleHeight, HriPosition hriPosition, CharacterFont hriFont, PrintAlignment alignment)
 		{
 			var size = ConvertModuleSize(moduleSize);
-			_printer.PrintBarcode((ALVIRIOPrinterManagerWrapper.BarcodeSymbol)barcodeSymbol, NSData.FromArray(data), size, (nint)moduleHeight,
+			_printer.PrintBarcode((ALVIRIOPrinterManagerWrapper.BarcodeSymbol)barcodeSymbol, NSData.FromArray(data), size, moduleHeight,
 							(ALVIRIOPrinterManagerWrapper.HriPosition)hriPosition, (ALVIRIOPrinterManagerWrapper.CharacterFont)hriFont, (ALVIRIOPrinterManagerWrapper.PrintAlignment)alignment, out NSError error);
 			if (error != null && error.Code != 0)
 			{
@@ -1205,7 +1205,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		public void PrintPDF417(string text, ErrorCorrection errorCorrection, int row, int column, ModuleSize moduleSize, int moduleHeight, PrintAlignment alignment, Pdf417Symbol pdf417Symbol)
 		{
 			var size = ConvertModuleSize(moduleSize);
-			_printer.PrintPDF417(text, (ALVIRIOPrinterManagerWrapper.ErrorCorrection)errorCorrection, (nint)row, (nint)column, size, (nint)moduleHeight, (ALVIRIOPrinterManagerWrapper.PrintAlignment)alignment,
+			_printer.PrintPDF417(text, (ALVIRIOPrinterManagerWrapper.ErrorCorrection)errorCorrection, row, column, size, moduleHeight, (ALVIRIOPrinterManagerWrapper.PrintAlignment)alignment,
 							(ALVIRIOPrinterManagerWrapper.Pdf417Symbol)pdf417Symbol, out NSError error);
 			if (error != null && error.Code != 0)
 			{
@@ -1259,7 +1259,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		public void PrintGS1DataBarStackedOmnidirectional(string text, int moduleHeight, ModuleSize moduleSize, PrintAlignment alignment)
 		{
 			var size = ConvertModuleSize(moduleSize);
-			_printer.PrintGS1DataBarStackedOmnidirectional(text, (nint)moduleHeight, size,
+			_printer.PrintGS1DataBarStackedOmnidirectional(text, moduleHeight, size,
 							(ALVIRIOPrinterManagerWrapper.PrintAlignment)alignment, out NSError error);
 			if (error != null && error.Code != 0)
 			{
@@ -1270,7 +1270,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		public void PrintGS1DataBarExpandedStacked(string text, int column, ModuleSize moduleSize, PrintAlignment alignment)
 		{
 			var size = ConvertModuleSize(moduleSize);
-			_printer.PrintGS1DataBarExpandedStacked(text, (nint)column, size,
+			_printer.PrintGS1DataBarExpandedStacked(text, column, size,
 							(ALVIRIOPrinterManagerWrapper.PrintAlignment)alignment, out NSError error);
 			if (error != null && error.Code != 0)
 			{
@@ -1281,7 +1281,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		public void PrintAztecCode(string text, int layer, int errorCorrection, ModuleSize moduleSize, AztecSymbol aztecSymbol, PrintAlignment alignment)
 		{
 			var size = ConvertModuleSize(moduleSize);
-			_printer.PrintAztecCode(text, (nint)layer, (nint)errorCorrection, size,
+			_printer.PrintAztecCode(text, layer, errorCorrection, size,
 							(ALVIRIOPrinterManagerWrapper.AztecSymbol)aztecSymbol, (ALVIRIOPrinterManagerWrapper.PrintAlignment)alignment, out NSError error);
 			if (error != null && error.Code != 0)
 			{
@@ -1343,7 +1343,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void SetPageModeArea(int x, int y, int width, int height)
 		{
-			_printer.SetPageModeArea((nint)x, (nint)y, (nint)width, (nint)height,
+			_printer.SetPageModeArea(x, y, width, height,
 							out NSError error);
 			if (error != null && error.Code != 0)
 			{
@@ -1362,7 +1362,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void SetPageModeLineSpacing(int lineSpacing)
 		{
-			_printer.SetPageModeLineSpacing((nint)lineSpacing, out NSError error);
+			_printer.SetPageModeLineSpacing(lineSpacing, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1383,7 +1383,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void PrintPageModeText(int startX, int startY, string text)
 		{
-			_printer.PrintPageModeText((nint)startX, (nint)startY, text, out NSError error);
+			_printer.PrintPageModeText(startX, startY, text, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1393,7 +1393,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		public void PrintPageModeTextEx(int startX, int startY, string text, CharacterBold bold, CharacterUnderline underline,
 							CharacterReverse reverse, CharacterFont font, CharacterScale scale)
 		{
-			_printer.PrintPageModeTextEx((nint)startX, (nint)startY, text, (ALVIRIOPrinterManagerWrapper.CharacterBold)bold, (ALVIRIOPrinterManagerWrapper.CharacterUnderline)underline,
+			_printer.PrintPageModeTextEx(startX, startY, text, (ALVIRIOPrinterManagerWrapper.CharacterBold)bold, (ALVIRIOPrinterManagerWrapper.CharacterUnderline)underline,
 								(ALVIRIOPrinterManagerWrapper.CharacterReverse)reverse, (ALVIRIOPrinterManagerWrapper.CharacterFont)font, (ALVIRIOPrinterManagerWrapper.CharacterScale)scale,
 								out NSError error);
 			if (error != null && error.Code != 0)
@@ -1406,8 +1406,8 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 							int moduleHeight, HriPosition hriPosition, CharacterFont hriFont)
 		{
 			var size = ConvertModuleSize(moduleSize);
-			_printer.PrintPageModeBarcode((nint)startX, (nint)startY, (ALVIRIOPrinterManagerWrapper.BarcodeSymbol)barcodeSymbol, text,
-							size, (nint)moduleHeight, (ALVIRIOPrinterManagerWrapper.HriPosition)hriPosition, (ALVIRIOPrinterManagerWrapper.CharacterFont)hriFont, out NSError error);
+			_printer.PrintPageModeBarcode(startX, startY, (ALVIRIOPrinterManagerWrapper.BarcodeSymbol)barcodeSymbol, text,
+							size, moduleHeight, (ALVIRIOPrinterManagerWrapper.HriPosition)hriPosition, (ALVIRIOPrinterManagerWrapper.CharacterFont)hriFont, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1418,8 +1418,8 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 							int moduleHeight, HriPosition hriPosition, CharacterFont hriFont, NwRatio nwRatio)
 		{
 			var size = ConvertModuleSize(moduleSize);
-			_printer.PrintPageModeBarcode((nint)startX, (nint)startY, (ALVIRIOPrinterManagerWrapper.BarcodeSymbol)barcodeSymbol, text,
-							size, (nint)moduleHeight, (ALVIRIOPrinterManagerWrapper.HriPosition)hriPosition, (ALVIRIOPrinterManagerWrapper.CharacterFont)hriFont, (ALVIRIOPrinterManagerWrapper.NwRatio)nwRatio, out NSError error);
+			_printer.PrintPageModeBarcode(startX, startY, (ALVIRIOPrinterManagerWrapper.BarcodeSymbol)barcodeSymbol, text,
+							size, moduleHeight, (ALVIRIOPrinterManagerWrapper.HriPosition)hriPosition, (ALVIRIOPrinterManagerWrapper.CharacterFont)hriFont, (ALVIRIOPrinterManagerWrapper.NwRatio)nwRatio, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1430,8 +1430,8 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 									  int moduleHeight, HriPosition hriPosition, CharacterFont hriFont)
 		{
 			var size = ConvertModuleSize(moduleSize);
-			_printer.PrintPageModeBarcode((nint)startX, (nint)startY, (ALVIRIOPrinterManagerWrapper.BarcodeSymbol)barcodeSymbol, NSData.FromArray(data),
-							size, (nint)moduleHeight, (ALVIRIOPrinterManagerWrapper.HriPosition)hriPosition, (ALVIRIOPrinterManagerWrapper.CharacterFont)hriFont, out NSError error);
+			_printer.PrintPageModeBarcode(startX, startY, (ALVIRIOPrinterManagerWrapper.BarcodeSymbol)barcodeSymbol, NSData.FromArray(data),
+							size, moduleHeight, (ALVIRIOPrinterManagerWrapper.HriPosition)hriPosition, (ALVIRIOPrinterManagerWrapper.CharacterFont)hriFont, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1442,8 +1442,8 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 									  int row, int column, ModuleSize moduleSize, int moduleHeight, Pdf417Symbol pdf417Symbol)
 		{
 			var size = ConvertModuleSize(moduleSize);
-			_printer.PrintPageModePDF417((nint)startX, (nint)startY, text, (ALVIRIOPrinterManagerWrapper.ErrorCorrection)errorCorrection,
-							  (nint)row, (nint)column, size, (nint)moduleHeight, (ALVIRIOPrinterManagerWrapper.Pdf417Symbol)pdf417Symbol, out NSError error);
+			_printer.PrintPageModePDF417(startX, startY, text, (ALVIRIOPrinterManagerWrapper.ErrorCorrection)errorCorrection,
+							  row, column, size, moduleHeight, (ALVIRIOPrinterManagerWrapper.Pdf417Symbol)pdf417Symbol, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1454,7 +1454,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 									  ModuleSize moduleSize, QrModel model)
 		{
 			var size = ConvertModuleSize(moduleSize);
-			_printer.PrintPageModeQRcode((nint)startX, (nint)startY, text, (ALVIRIOPrinterManagerWrapper.ErrorCorrection)errorCorrection,
+			_printer.PrintPageModeQRcode(startX, startY, text, (ALVIRIOPrinterManagerWrapper.ErrorCorrection)errorCorrection,
 							 size, (ALVIRIOPrinterManagerWrapper.QRModel)model, out NSError error);
 			if (error != null && error.Code != 0)
 			{
@@ -1465,7 +1465,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		public void PrintPageModeDataMatrix(int startX, int startY, string text, DataMatrixModule dataMatrixModule, ModuleSize moduleSize)
 		{
 			var size = ConvertModuleSize(moduleSize);
-			_printer.PrintPageModeDataMatrix((nint)startX, (nint)startY, text, (ALVIRIOPrinterManagerWrapper.DataMatrixModule)dataMatrixModule,
+			_printer.PrintPageModeDataMatrix(startX, startY, text, (ALVIRIOPrinterManagerWrapper.DataMatrixModule)dataMatrixModule,
 							 size, out NSError error);
 			if (error != null && error.Code != 0)
 			{
@@ -1475,7 +1475,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void PrintPageModeMaxiCode(int startX, int startY, string text, MaxiCodeMode maxiCodeMode)
 		{
-			_printer.PrintPageModeMaxiCode((nint)startX, (nint)startY, text, (ALVIRIOPrinterManagerWrapper.MaxiCodeMode)maxiCodeMode, out NSError error);
+			_printer.PrintPageModeMaxiCode(startX, startY, text, (ALVIRIOPrinterManagerWrapper.MaxiCodeMode)maxiCodeMode, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1485,7 +1485,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		public void PrintPageModeGS1DataBarStacked(int startX, int startY, string text, ModuleSize moduleSize)
 		{
 			var size = ConvertModuleSize(moduleSize);
-			_printer.PrintPageModeGS1DataBarStacked((nint)startX, (nint)startY, text, size, out NSError error);
+			_printer.PrintPageModeGS1DataBarStacked(startX, startY, text, size, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1495,8 +1495,8 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		public void PrintPageModeGS1DataBarStackedOmnidirectional(int startX, int startY, string text, int moduleHeight, ModuleSize moduleSize)
 		{
 			var size = ConvertModuleSize(moduleSize);
-			_printer.PrintPageModeGS1DataBarStackedOmnidirectional((nint)startX, (nint)startY, text,
-							(nint)moduleHeight, size, out NSError error);
+			_printer.PrintPageModeGS1DataBarStackedOmnidirectional(startX, startY, text,
+							moduleHeight, size, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1506,7 +1506,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 		public void PrintPageModeGS1DataBarExpandedStacked(int startX, int startY, string text, int column, ModuleSize moduleSize)
 		{
 			var size = ConvertModuleSize(moduleSize);
-			_printer.PrintPageModeGS1DataBarExpandedStacked((nint)startX, (nint)startY, text, (nint)column, size, out NSError error);
+			_printer.PrintPageModeGS1DataBarExpandedStacked(startX, startY, text, column, size, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1517,7 +1517,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 							ModuleSize moduleSize, AztecSymbol aztecSymbol)
 		{
 			var size = ConvertModuleSize(moduleSize);
-			_printer.PrintPageModeAztecCode((nint)startX, (nint)startY, text, (nint)layer, (nint)errorCorrection,
+			_printer.PrintPageModeAztecCode(startX, startY, text, layer, errorCorrection,
 							size, (ALVIRIOPrinterManagerWrapper.AztecSymbol)aztecSymbol, out NSError error);
 			if (error != null && error.Code != 0)
 			{
@@ -1536,7 +1536,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void PrintPageModeImageFile(int startX, int startY, string fileName, Dithering dithering)
 		{
-			_printer.PrintPageModeImageFile((nint)startX, (nint)startY, fileName, (ALVIRIOPrinterManagerWrapper.Dithering)dithering, out NSError error);
+			_printer.PrintPageModeImageFile(startX, startY, fileName, (ALVIRIOPrinterManagerWrapper.Dithering)dithering, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
@@ -1545,7 +1545,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void PrintPageModeRectangle(int startX, int startY, int endX, int endY, LineStyle lineStyle)
 		{
-			_printer.PrintPageModeRectangle((nint)startX, (nint)startY, (nint)endX, (nint)endY,
+			_printer.PrintPageModeRectangle(startX, startY, endX, endY,
 							(ALVIRIOPrinterManagerWrapper.LineStyle)lineStyle, out NSError error);
 			if (error != null && error.Code != 0)
 			{
@@ -1555,7 +1555,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void PrintPageModeLine(int startX, int startY, int endX, int endY, LineStyle lineStyle)
 		{
-			_printer.PrintPageModeLine((nint)startX, (nint)startY, (nint)endX, (nint)endY,
+			_printer.PrintPageModeLine(startX, startY, endX, endY,
 							(ALVIRIOPrinterManagerWrapper.LineStyle)lineStyle, out NSError error);
 			if (error != null && error.Code != 0)
 			{
@@ -1565,7 +1565,7 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 
 		public void PrintPageModeLogo(int startX, int startY, string logoId)
 		{
-			_printer.PrintPageModeLogo((nint)startX, (nint)startY, logoId, out NSError error);
+			_printer.PrintPageModeLogo(startX, startY, logoId, out NSError error);
 			if (error != null && error.Code != 0)
 			{
 				throw new PrinterException((int)error.Code, error.LocalizedDescription);
