@@ -1585,14 +1585,12 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 				return null;
 			}
 
-			var returnLength = accessories.Length;
 			List<DeviceInfo> list = new List<DeviceInfo>();
-			for (int i = 0; i < returnLength; i++)
+			for (int i = 0; i < accessories.Length; i++)
 			{
 				EAAccessory acc = accessories[i];
 				if (acc.ProtocolStrings.Length > 0 && acc.ProtocolStrings[0].Equals(@"com.alvirio-ps.siieap"))
 				{
-					NSString deviceName = (NSString)acc.Name;
 					// The Bluetooth address is read through key-value coding, because EAAccessory
 					// exposes no typed property for it. A null result is what marks the accessory
 					// as USB in the branches below.
@@ -1602,14 +1600,14 @@ namespace ALVIRIO.SDK.Xamarin.Printer
 					// lists.
 					if (isUSB && btAddress == null)
 					{
-						DeviceInfo dev = new DeviceInfo(PortType.PORT_TYPE_USB, (string)deviceName, "");
+						DeviceInfo dev = new DeviceInfo(PortType.PORT_TYPE_USB, acc.Name, "");
 						list.Add(dev);
 					}
 					else if (!isUSB && btAddress != null)
 					{
 						// Bluetooth entries carry the address, so Connect can later match a
 						// MAC-style param against it.
-						DeviceInfo dev = new DeviceInfo(PortType.PORT_TYPE_BLUETOOTH, (string)deviceName, (string)btAddress, true);
+						DeviceInfo dev = new DeviceInfo(PortType.PORT_TYPE_BLUETOOTH, acc.Name, (string)btAddress, true);
 						list.Add(dev);
 					}
 				}
